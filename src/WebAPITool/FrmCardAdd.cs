@@ -1,0 +1,385 @@
+namespace MyHouse.WebAPITool
+{
+    using Newtonsoft.Json.Linq;
+    using ryCommon;
+    using ryControls;
+    using RySkins;
+    using RyWeb;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Dialog for adding or editing one card; the caller reads DialogResult, which is OK only after
+    /// a successful save.
+    /// </summary>
+    public class FrmCardAdd : SKinForm
+    {
+        public int isAdd = 1;
+        private System.Windows.Forms.CheckBox ChkEnabled;
+        private ButtonEx btnCancel;
+        private ButtonEx btnOK;
+        private System.Windows.Forms.ComboBox CbbRepayDateMode;
+        private IContainer components = null;
+        private DateTimePicker DtOutTime;
+        private DateTimePicker DtStartTime;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        /// <summary>
+        /// Sent as the id on save; it stays 0 unless GetInfo has run.
+        /// </summary>
+        public int selectId = 0;
+        private TextBoxEx2 TxtBillDate;
+        private TextBoxEx2 TxtCardNum;
+        private TextBoxEx2 TxtDes;
+        private TextBoxEx2 TxtRePayDate;
+        private TextBoxEx2 txtBankName;
+
+        public FrmCardAdd()
+        {
+            this.InitializeComponent();
+            // Starting on the first mode means a new card never sends an index of -1.
+            this.CbbRepayDateMode.SelectedIndex = 0;
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Only bank name and card number are checked here; the other fields are sent as typed.
+        /// </summary>
+        private void BtnOK_Click(object sender, EventArgs e)
+        {
+            if (this.txtBankName.Text == "")
+            {
+                Msg.ShowMsg("银行名称不能为空。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (this.TxtCardNum.Text == "")
+            {
+                Msg.ShowMsg("银行卡号不能为空。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                // StartTime packs month and day as month*100+day, so 15 March becomes 315. An
+                // unchecked picker sends 0 for StartTime and OutTime.
+                string strData = string.Concat(new object[] { 
+                    "api=SaveCard&id=", this.selectId, "&BankName=", WebDecode.UrlEncode(this.txtBankName.Text), "&CardNum=", WebDecode.UrlEncode(this.TxtCardNum.Text), "&BillDate=", ryCommon.VarExtension.ToInt(this.TxtBillDate.Text), "&RePayDateMode=", this.CbbRepayDateMode.SelectedIndex, "&RePayDate=", ryCommon.VarExtension.ToInt(this.TxtRePayDate.Text), "&Des=", WebDecode.UrlEncode(this.TxtDes.Text), "&Enabled=",
+                     this.ChkEnabled.Checked ? 1 : 0, "&StartTime=", this.DtStartTime.Checked ? ((this.DtStartTime.Value.Month * 100) + this.DtStartTime.Value.Day) : 0, "&OutTime=", this.DtOutTime.Checked ? ryCommon.VarExtension.ToInt64(this.DtOutTime.Value) : 0L
+                 });
+                MyHouse.API.PostResult result = MyHouse.API.API.Post("Card", "SaveCard", strData);
+                if (result.IsOK)
+                {
+                    // Setting DialogResult closes the modal dialog; on failure it stays open for
+                    // correction.
+                    base.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    MyHouse.API.API.ErrorJson(result);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        public void GetInfo(int id)
+        {
+            // The id is kept before the request, so a later save targets this card even if loading
+            // fails.
+            this.selectId = id;
+            string strData = "api=GetCard&id=" + id;
+            MyHouse.API.PostResult result = MyHouse.API.API.Post("Card", "GetCard", strData);
+            if (result.IsOK)
+            {
+                System.Data.DataTable list = result.List;
+                // With no row, the fields keep their defaults.
+                if (list.Rows.Count > 0)
+                {
+                    System.Data.DataRow row = list.Rows[0];
+                    this.txtBankName.Text = row["BankName"].ToString();
+                    this.TxtCardNum.Text = row["CardNum"].ToString();
+                    this.TxtBillDate.Text = row["BillDate"].ToString();
+                    // The combo holds only indices 0 and 1.
+                    this.CbbRepayDateMode.SelectedIndex = row["RePayDateMode"].ToInt(0, 1, 0);
+                    this.TxtRePayDate.Text = row["RePayDate"].ToString();
+                    this.TxtDes.Text = row["Des"].ToString();
+                    this.ChkEnabled.Checked = row["Enabled"].ToBool();
+                    long num = row["OutTime"].ToInt64();
+                    this.DtOutTime.Checked = num > 0L;
+                    this.DtOutTime.Value = ryCommon.VarExtension.ToDateTime(num);
+                    int num2 = row["StartTime"].ToInt();
+                    this.DtStartTime.Checked = num2 > 0;
+                    if (num2 > 0)
+                    {
+                        // Reverses the save encoding: 315 gives day 15 and month 3.
+                        int num3 = num2 % 100;
+                        int num4 = (num2 - num3) / 100;
+                        // A fixed leap year lets 229 (29 February) build a valid date; the year is
+                        // never stored.
+                        this.DtStartTime.Value = new System.DateTime(0x7d0, num4, num3);
+                    }
+                }
+            }
+            else
+            {
+                MyHouse.API.API.ErrorJson(result);
+            }
+        }
+
+        private void InitializeComponent()
+		{
+            this.ChkEnabled = new System.Windows.Forms.CheckBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.TxtRePayDate = new ryControls.TextBoxEx2();
+            this.label4 = new System.Windows.Forms.Label();
+            this.TxtDes = new ryControls.TextBoxEx2();
+            this.label3 = new System.Windows.Forms.Label();
+            this.TxtBillDate = new ryControls.TextBoxEx2();
+            this.label2 = new System.Windows.Forms.Label();
+            this.TxtCardNum = new ryControls.TextBoxEx2();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtBankName = new ryControls.TextBoxEx2();
+            this.btnCancel = new ryControls.ButtonEx();
+            this.btnOK = new ryControls.ButtonEx();
+            this.label6 = new System.Windows.Forms.Label();
+            this.DtOutTime = new System.Windows.Forms.DateTimePicker();
+            this.DtStartTime = new System.Windows.Forms.DateTimePicker();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.CbbRepayDateMode = new System.Windows.Forms.ComboBox();
+            base.SuspendLayout();
+            this.ChkEnabled.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.ChkEnabled.AutoSize = true;
+            this.ChkEnabled.Checked = true;
+            this.ChkEnabled.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ChkEnabled.Location = new System.Drawing.Point(15, 0x105);
+            this.ChkEnabled.Name = "ChkEnabled";
+            this.ChkEnabled.Size = new System.Drawing.Size(0x30, 0x10);
+            this.ChkEnabled.TabIndex = 0x1d;
+            this.ChkEnabled.Text = "有效";
+            this.ChkEnabled.UseVisualStyleBackColor = true;
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(0x115, 0x42);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(0x29, 0x0c);
+            this.label5.TabIndex = 0x1c;
+            this.label5.Text = "还款日";
+            this.TxtRePayDate.BackColor = System.Drawing.Color.White;
+            this.TxtRePayDate.EmptyText = "";
+            this.TxtRePayDate.Location = new System.Drawing.Point(0x13f, 0x3a);
+            this.TxtRePayDate.MaxLength = 0x3b9ac9ff;
+            this.TxtRePayDate.Multiline = false;
+            this.TxtRePayDate.Name = "TxtRePayDate";
+            this.TxtRePayDate.OnlyNumeric = false;
+            this.TxtRePayDate.PasswordChar = '\0';
+            this.TxtRePayDate.ReadOnly = false;
+            this.TxtRePayDate.SelectedText = "";
+            this.TxtRePayDate.SelectionLength = 0;
+            this.TxtRePayDate.SelectionStart = 0;
+            this.TxtRePayDate.Size = new System.Drawing.Size(0x2b, 0x19);
+            this.TxtRePayDate.TabIndex = 0x1b;
+            this.TxtRePayDate.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.TxtRePayDate.ToolTip = "";
+            this.TxtRePayDate.WordWrap = true;
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(13, 0x83);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(0x1d, 0x0c);
+            this.label4.TabIndex = 0x1a;
+            this.label4.Text = "备注";
+            this.TxtDes.BackColor = System.Drawing.Color.White;
+            this.TxtDes.EmptyText = "";
+            this.TxtDes.Location = new System.Drawing.Point(0x47, 0x7c);
+            this.TxtDes.MaxLength = 0x3b9ac9ff;
+            this.TxtDes.Multiline = false;
+            this.TxtDes.Name = "TxtDes";
+            this.TxtDes.OnlyNumeric = false;
+            this.TxtDes.PasswordChar = '\0';
+            this.TxtDes.ReadOnly = false;
+            this.TxtDes.SelectedText = "";
+            this.TxtDes.SelectionLength = 0;
+            this.TxtDes.SelectionStart = 0;
+            this.TxtDes.Size = new System.Drawing.Size(0x123, 0x19);
+            this.TxtDes.TabIndex = 0x19;
+            this.TxtDes.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.TxtDes.ToolTip = "";
+            this.TxtDes.WordWrap = true;
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(0xb0, 0x26);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(0x29, 0x0c);
+            this.label3.TabIndex = 0x18;
+            this.label3.Text = "账单日";
+            this.TxtBillDate.BackColor = System.Drawing.Color.White;
+            this.TxtBillDate.EmptyText = "";
+            this.TxtBillDate.Location = new System.Drawing.Point(0xdf, 30);
+            this.TxtBillDate.MaxLength = 0x3b9ac9ff;
+            this.TxtBillDate.Multiline = false;
+            this.TxtBillDate.Name = "TxtBillDate";
+            this.TxtBillDate.OnlyNumeric = false;
+            this.TxtBillDate.PasswordChar = '\0';
+            this.TxtBillDate.ReadOnly = false;
+            this.TxtBillDate.SelectedText = "";
+            this.TxtBillDate.SelectionLength = 0;
+            this.TxtBillDate.SelectionStart = 0;
+            this.TxtBillDate.Size = new System.Drawing.Size(0x2e, 0x19);
+            this.TxtBillDate.TabIndex = 0x17;
+            this.TxtBillDate.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.TxtBillDate.ToolTip = "";
+            this.TxtBillDate.WordWrap = true;
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(13, 0x63);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(0x1d, 0x0c);
+            this.label2.TabIndex = 0x16;
+            this.label2.Text = "卡号";
+            this.TxtCardNum.BackColor = System.Drawing.Color.White;
+            this.TxtCardNum.EmptyText = "";
+            this.TxtCardNum.Location = new System.Drawing.Point(0x47, 0x5c);
+            this.TxtCardNum.MaxLength = 0x3b9ac9ff;
+            this.TxtCardNum.Multiline = false;
+            this.TxtCardNum.Name = "TxtCardNum";
+            this.TxtCardNum.OnlyNumeric = false;
+            this.TxtCardNum.PasswordChar = '\0';
+            this.TxtCardNum.ReadOnly = false;
+            this.TxtCardNum.SelectedText = "";
+            this.TxtCardNum.SelectionLength = 0;
+            this.TxtCardNum.SelectionStart = 0;
+            this.TxtCardNum.Size = new System.Drawing.Size(0x123, 0x19);
+            this.TxtCardNum.TabIndex = 0x15;
+            this.TxtCardNum.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.TxtCardNum.ToolTip = "";
+            this.TxtCardNum.WordWrap = true;
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(13, 0x26);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(0x35, 0x0c);
+            this.label1.TabIndex = 20;
+            this.label1.Text = "银行名称";
+            this.txtBankName.BackColor = System.Drawing.Color.White;
+            this.txtBankName.EmptyText = "";
+            this.txtBankName.Location = new System.Drawing.Point(0x47, 30);
+            this.txtBankName.MaxLength = 0x3b9ac9ff;
+            this.txtBankName.Multiline = false;
+            this.txtBankName.Name = "txtBankName";
+            this.txtBankName.OnlyNumeric = false;
+            this.txtBankName.PasswordChar = '\0';
+            this.txtBankName.ReadOnly = false;
+            this.txtBankName.SelectedText = "";
+            this.txtBankName.SelectionLength = 0;
+            this.txtBankName.SelectionStart = 0;
+            this.txtBankName.Size = new System.Drawing.Size(0x62, 0x19);
+            this.txtBankName.TabIndex = 0x13;
+            this.txtBankName.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtBankName.ToolTip = "";
+            this.txtBankName.WordWrap = true;
+            this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.btnCancel.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.btnCancel.Location = new System.Drawing.Point(0x12e, 255);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(0x41, 0x1b);
+            this.btnCancel.TabIndex = 0x12;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.btnOK.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.btnOK.Location = new System.Drawing.Point(0xe7, 255);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(0x41, 0x1b);
+            this.btnOK.TabIndex = 0x11;
+            this.btnOK.Text = "确定";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.BtnOK_Click);
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(13, 0xa3);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(0x1d, 0x0c);
+            this.label6.TabIndex = 30;
+            this.label6.Text = "过期";
+            this.DtOutTime.CustomFormat = "yyyy-MM-dd dddd";
+            this.DtOutTime.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.DtOutTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.DtOutTime.Location = new System.Drawing.Point(0x47, 0x9b);
+            this.DtOutTime.Name = "DtOutTime";
+            this.DtOutTime.ShowCheckBox = true;
+            this.DtOutTime.Size = new System.Drawing.Size(0x123, 0x17);
+            this.DtOutTime.TabIndex = 0x1f;
+            this.DtStartTime.CustomFormat = "MM月dd日";
+            this.DtStartTime.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.DtStartTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.DtStartTime.Location = new System.Drawing.Point(0x60, 184);
+            this.DtStartTime.Name = "DtStartTime";
+            this.DtStartTime.ShowCheckBox = true;
+            this.DtStartTime.Size = new System.Drawing.Size(0x10a, 0x17);
+            this.DtStartTime.TabIndex = 0x21;
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(13, 0xba);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(0x4d, 0x0c);
+            this.label7.TabIndex = 0x20;
+            this.label7.Text = "年费起始时间";
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(13, 0x47);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(0x41, 0x0c);
+            this.label8.TabIndex = 0x22;
+            this.label8.Text = "还款日模式";
+            this.CbbRepayDateMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbbRepayDateMode.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.CbbRepayDateMode.FormattingEnabled = true;
+            this.CbbRepayDateMode.Items.AddRange(new object[] { "指定日", "账单日延后指定天数" });
+            this.CbbRepayDateMode.Location = new System.Drawing.Point(0x54, 0x3d);
+            this.CbbRepayDateMode.Name = "CbbRepayDateMode";
+            this.CbbRepayDateMode.Size = new System.Drawing.Size(0xbb, 0x18);
+            this.CbbRepayDateMode.TabIndex = 0x23;
+            base.AutoScaleDimensions = new SizeF(6f, 12f);
+            base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            base.ClientSize = new Size(0x17b, 0x121);
+            base.Controls.Add(this.CbbRepayDateMode);
+            base.Controls.Add(this.label8);
+            base.Controls.Add(this.DtStartTime);
+            base.Controls.Add(this.label7);
+            base.Controls.Add(this.DtOutTime);
+            base.Controls.Add(this.label6);
+            base.Controls.Add(this.ChkEnabled);
+            base.Controls.Add(this.label5);
+            base.Controls.Add(this.TxtRePayDate);
+            base.Controls.Add(this.label4);
+            base.Controls.Add(this.TxtDes);
+            base.Controls.Add(this.label3);
+            base.Controls.Add(this.TxtBillDate);
+            base.Controls.Add(this.label2);
+            base.Controls.Add(this.TxtCardNum);
+            base.Controls.Add(this.label1);
+            base.Controls.Add(this.txtBankName);
+            base.Controls.Add(this.btnCancel);
+            base.Controls.Add(this.btnOK);
+            base.Location = new Point(0, 0);
+            base.MaximizeBox = false;
+            base.Name = "FrmCardAdd";
+            base.Resizable = false;
+            base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "新增";
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}
