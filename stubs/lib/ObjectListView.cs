@@ -42,6 +42,8 @@ namespace BrightIdeasSoftware
     public class FastObjectListView : ListView, ISupportInitialize
     {
         readonly List<object> objects = new List<object>();
+        OLVColumn sortColumn;
+        SortOrder sortOrder;
 
         public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
         public bool CellEditUseWholeCell { get; set; }
@@ -83,25 +85,23 @@ namespace BrightIdeasSoftware
             BuildList();
         }
 
-        /// <summary>Sorts the rows by the column's aspect values.</summary>
+        /// <summary>Builds the rows again sorted by the column's aspect values, and keeps that order when the rows change.</summary>
         public void Sort(OLVColumn column, SortOrder order)
         {
-            var sorted = objects.OrderBy(o => column.GetValue(o), Comparer<object>.Default).ToList();
-            if (order == SortOrder.Descending) sorted.Reverse();
-            objects.Clear();
-            objects.AddRange(sorted);
+            sortColumn = column;
+            sortOrder = order;
             BuildList();
-        }
-
-        /// <summary>Builds every row again, so that aspects that depend on outside values are read anew.</summary>
-        public override void Refresh()
-        {
-            BuildList();
-            base.Refresh();
         }
 
         void BuildList()
         {
+            if (sortColumn != null)
+            {
+                var sorted = objects.OrderBy(o => sortColumn.GetValue(o), Comparer<object>.Default).ToList();
+                if (sortOrder == SortOrder.Descending) sorted.Reverse();
+                objects.Clear();
+                objects.AddRange(sorted);
+            }
             BeginUpdate();
             Items.Clear();
             foreach (object model in objects)
