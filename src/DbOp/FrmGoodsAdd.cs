@@ -234,9 +234,9 @@ namespace MyHouse.DbOp
             qSql.AddField("iCount", this.NumCount.Value);
 
             qSql.AddField("Unit", this.CbbUnit.Text);
-            qSql.AddField("LocationId", LocationId);
+            qSql.AddField("LocationId", ((string)DtLocation.selectId).ToInt());
             qSql.AddField("Des", this.TxtDes.Text);
-            qSql.AddField("img", "");
+            qSql.AddField("img", last_img);
             qSql.AddField("img2", ""); //多图片使用
             // 0 means no expiry date. Otherwise the stored value is the start of the next day, so
             // the whole chosen day still counts as before expiry.
@@ -258,9 +258,6 @@ namespace MyHouse.DbOp
                 // Only edits send an id; new records leave it out.
                 qSql.AddField("id", ((string)selectId).ToInt());
             }
-
-            API.PostResult postResult = API.API.Post("Goods", "SaveGoods", qSql.GetPostData());
-
 
             //上传文件
             API.WebDav webDav = new API.WebDav(Public_Config.WebDav_Url,Public_Config.WebDav_UserId,Public_Config.WebDav_Pwd);
@@ -328,6 +325,8 @@ namespace MyHouse.DbOp
                 qSql.AddField("addTime", DateTime.Now.ToInt64());
             }
             
+
+            API.PostResult postResult = API.API.Post("Goods", "SaveGoods", qSql.GetPostData());
 
             // Closes the form through mr with an OK result.
             ryCommon.ModalForm.SetDialogResult(this, mr, DialogResult.OK);
