@@ -16,8 +16,9 @@ namespace MyHouse.Tests
 
         public static T Field<T>(this object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
 
-        public static void Press(this object o, string control) => o.Field<Control>(control).GetType()
-            .GetMethod("OnClick", All).Invoke(o.Field<Control>(control), new object[] { EventArgs.Empty });
+        /// <summary>Raises a control's click (or another handler's event) as a user's click does.</summary>
+        public static void Press(this object o, string control, string handler = "OnClick") => o.Field<Control>(control).GetType()
+            .GetMethod(handler, All).Invoke(o.Field<Control>(control), new object[] { EventArgs.Empty });
 
         public static T Open<T>(this T form) where T : Form
         {
