@@ -102,9 +102,16 @@ namespace ryControls
         public Color SelectedStartBackColor { get; set; }
         public int TextHeight { get; set; }
 
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            Invalidate();
+            base.OnSelectedIndexChanged(e);
+        }
+
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
-            Rectangle r = e.Bounds;
+            // Mono gives tile items too small a size: a tile is TileSize.
+            Rectangle r = new Rectangle(e.Bounds.Location, View == View.Tile ? TileSize : e.Bounds.Size);
             if (e.Item.Selected)
             {
                 using (Brush back = new LinearGradientBrush(r, SelectedStartBackColor, SelectedEndBackColor, 90f)) e.Graphics.FillRectangle(back, r);
