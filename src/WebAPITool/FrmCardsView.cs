@@ -100,9 +100,10 @@ namespace MyHouse.WebAPITool
                     // 15 and month 3.
                     int day = c.StartTime % 100;
                     int month = (c.StartTime - day) / 100;
-                    // The fee year starts on that month and day. If that date has not yet come
-                    // this year, the current fee year began a year earlier.
-                    DateTime start = new DateTime(DateTime.Now.Year, month, day);
+                    // The fee year starts on that month and day (February 29 is February 28 in a
+                    // common year). If that date has not yet come this year, the current fee year
+                    // began a year earlier.
+                    DateTime start = new DateTime(DateTime.Now.Year, month, Math.Min(day, DateTime.DaysInMonth(DateTime.Now.Year, month)));
                     // This compares against today's date without the time, so a fee year that
                     // starts today counts as already started.
                     if (start > DateTime.Now.Date)

@@ -38,7 +38,7 @@ namespace MyHouse.Tests
             long outTime = new DateTime(2031, 5, 6).ToInt64();
             SaveCard($"BankName=甲{tag}&CardNum=6222{tag}&BillDate={day}&RePayDateMode=0&RePayDate={day}&Enabled=1&StartTime=0&OutTime={outTime}&Des=工资卡");
             SaveCard($"BankName=乙{tag}&CardNum=6225{tag}&BillDate=5&RePayDateMode=1&RePayDate=0&Enabled=0&StartTime=101&OutTime=0&Des=");
-            SaveCard($"BankName=丙{tag}&CardNum=4000{tag}&BillDate=10&RePayDateMode=1&RePayDate=400&Enabled=1&StartTime=101&OutTime=0&Des=");
+            SaveCard($"BankName=丙{tag}&CardNum=4000{tag}&BillDate=10&RePayDateMode=1&RePayDate=400&Enabled=1&StartTime=229&OutTime=0&Des=");
             SaveCard($"BankName=丁&CardNum=9999&BillDate=1&RePayDateMode=0&RePayDate=2&Enabled=1&StartTime=0&OutTime=0&Des={tag}");
 
             FrmCardsView view = Search();
@@ -58,6 +58,8 @@ namespace MyHouse.Tests
             Assert.Equal(Color.Gray, disabled.SubItems[0].ForeColor);
             // Over two months ahead: the date alone.
             Assert.Equal(API.API.GetNextRepayDate(DateTime.Now, 10, 1, 400).ToString("yyyy-MM-dd dddd"), Row(view, "丙" + tag).SubItems[5].Text);
+            // A fee year from February 29 is shown in a common year too.
+            Assert.StartsWith("本年度尚未达标(", Row(view, "丙" + tag).SubItems[7].Text);
 
             view.Field<ryControls.rySearch>("rySearch1").Text = "6225" + tag;
             view.Field<ryControls.rySearch>("rySearch1").PerformClick();
