@@ -266,14 +266,10 @@ namespace MyHouse.DbOp
             string createdir = DateTime.Now.ToString("yyyy-MM");
             // Uploaded files go into a folder per month, named yyyy-MM.
             webDav.CreateDir(createdir);
-            // A logo is uploaded only when a new file was picked or captured this session, and the
-            // previous file is deleted first.
+            // A logo is uploaded only when a new file was picked or captured this session; the
+            // previous file is deleted once the save has succeeded.
             if(select_img.Length>0)
             {
-                if (last_img.Length > 0)
-                {
-                    webDav.DelFile(last_img);
-                }
                 //logo上传
                 string NewFileName = createdir + "/" + DateTime.Now.ToString("yyyyMMddHHmmss") + System.IO.Path.GetExtension(select_img);
                 webDav.Upload(NewFileName, select_img);
@@ -302,14 +298,6 @@ namespace MyHouse.DbOp
                 imgs2[info.Url] = 1;
             }
 
-            //删除map中未使用图片(这写图片未在map存在的图片后面删除)
-            foreach(var im in last_img2)
-            {
-                if (!imgs2.ContainsKey(im.Key))
-                {
-                    webDav.DelFile(im.Key);
-                }
-            }
             qSql.AddField("img2", imgs.Trim());
 
             qSql.AddField("editTime", DateTime.Now.ToInt64());
@@ -327,6 +315,24 @@ namespace MyHouse.DbOp
             
 
             API.PostResult postResult = API.API.Post("Goods", "SaveGoods", qSql.GetPostData());
+            if (!postResult.IsOK)
+            {
+                // The form stays open, and the store keeps the files that the record still names.
+                API.API.ErrorJson(postResult);
+                return;
+            }
+            if (select_img.Length > 0 && last_img.Length > 0)
+            {
+                webDav.DelFile(last_img);
+            }
+            //删除map中未使用图片(这写图片未在map存在的图片后面删除)
+            foreach(var im in last_img2)
+            {
+                if (!imgs2.ContainsKey(im.Key))
+                {
+                    webDav.DelFile(im.Key);
+                }
+            }
 
             // Closes the form through mr with an OK result.
             ryCommon.ModalForm.SetDialogResult(this, mr, DialogResult.OK);

@@ -173,6 +173,16 @@ namespace MyHouse.Tests
             Assert.Equal(20, edit.Field<PictureBox>("PicLogo").Image.Width);
             edit.Field<ListView>("iconViewEx1").Items[0].Selected = true;
             edit.Press("BtnDel");
+            // A save that the server refuses (here the record has gone) keeps the form open and the old files.
+            edit.selectId = "999999";
+            using (Dialogs boxes = new Dialogs(DialogResult.OK))
+            {
+                edit.Press("BtnOK");
+                Assert.Equal(new[] { "记录不存在" }, boxes.Messages);
+            }
+            Assert.Equal(DialogResult.None, edit.DialogResult);
+            Assert.True(InStore(oldLogo) && InStore(picture));
+            edit.selectId = row["id"].ToString();
             row = Save(edit);
             Assert.EndsWith(".png", row["img"].ToString());
             Assert.True(InStore(row["img"].ToString()));
