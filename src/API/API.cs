@@ -72,7 +72,10 @@ namespace MyHouse.API
             return repay > bill ? repay : DayOfMonth(bill.AddMonths(1), rePayDate);
         }
 
-        static DateTime DayOfMonth(DateTime month, int day) =>
+        /// <summary>
+        /// The given day in the month of month; a day past that month's end is its last day.
+        /// </summary>
+        public static DateTime DayOfMonth(DateTime month, int day) =>
             new DateTime(month.Year, month.Month, Math.Min(day, DateTime.DaysInMonth(month.Year, month.Month)));
     }
 }

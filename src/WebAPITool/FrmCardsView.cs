@@ -103,7 +103,7 @@ namespace MyHouse.WebAPITool
                     // The fee year starts on that month and day (February 29 is February 28 in a
                     // common year). If that date has not yet come this year, the current fee year
                     // began a year earlier.
-                    DateTime start = new DateTime(DateTime.Now.Year, month, Math.Min(day, DateTime.DaysInMonth(DateTime.Now.Year, month)));
+                    DateTime start = API.API.DayOfMonth(new DateTime(DateTime.Now.Year, month, 1), day);
                     // This compares against today's date without the time, so a fee year that
                     // starts today counts as already started.
                     if (start > DateTime.Now.Date)
