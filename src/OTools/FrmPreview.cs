@@ -30,24 +30,24 @@ namespace MyHouse.OTools
         {
             this.pictureBox1 = new PictureBox();
             ((ISupportInitialize)this.pictureBox1).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.pictureBox1.Dock = DockStyle.Fill;
             this.pictureBox1.Location = new Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0x293, 0x214);
+            this.pictureBox1.Size = new Size(659, 532);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
             this.pictureBox1.TabIndex = 1;
             this.pictureBox1.TabStop = false;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x293, 0x214);
-            base.Controls.Add(this.pictureBox1);
-            base.Name = "FrmPreview";
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(659, 532);
+            this.Controls.Add(this.pictureBox1);
+            this.Name = "FrmPreview";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "预览";
             ((ISupportInitialize)this.pictureBox1).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
