@@ -1,6 +1,5 @@
 namespace MyHouse.WebAPITool
 {
-    using Newtonsoft.Json.Linq;
     using ryCommon;
     using ryControls;
     using RySkins;
@@ -72,11 +71,17 @@ namespace MyHouse.WebAPITool
             {
                 // StartTime packs month and day as month*100+day, so 15 March becomes 315. An
                 // unchecked picker sends 0 for StartTime and OutTime.
-                string strData = string.Concat(new object[] { 
-                    "api=SaveCard&id=", this.selectId, "&BankName=", WebDecode.UrlEncode(this.txtBankName.Text), "&CardNum=", WebDecode.UrlEncode(this.TxtCardNum.Text), "&BillDate=", ryCommon.VarExtension.ToInt(this.TxtBillDate.Text), "&RePayDateMode=", this.CbbRepayDateMode.SelectedIndex, "&RePayDate=", ryCommon.VarExtension.ToInt(this.TxtRePayDate.Text), "&Des=", WebDecode.UrlEncode(this.TxtDes.Text), "&Enabled=",
-                     this.ChkEnabled.Checked ? 1 : 0, "&StartTime=", this.DtStartTime.Checked ? ((this.DtStartTime.Value.Month * 100) + this.DtStartTime.Value.Day) : 0, "&OutTime=", this.DtOutTime.Checked ? ryCommon.VarExtension.ToInt64(this.DtOutTime.Value) : 0L
-                 });
-                MyHouse.API.PostResult result = MyHouse.API.API.Post("Card", "SaveCard", strData);
+                string strData = "api=SaveCard&id=" + this.selectId
+                    + "&BankName=" + WebDecode.UrlEncode(this.txtBankName.Text)
+                    + "&CardNum=" + WebDecode.UrlEncode(this.TxtCardNum.Text)
+                    + "&BillDate=" + this.TxtBillDate.Text.ToInt()
+                    + "&RePayDateMode=" + this.CbbRepayDateMode.SelectedIndex
+                    + "&RePayDate=" + this.TxtRePayDate.Text.ToInt()
+                    + "&Des=" + WebDecode.UrlEncode(this.TxtDes.Text)
+                    + "&Enabled=" + (this.ChkEnabled.Checked ? 1 : 0)
+                    + "&StartTime=" + (this.DtStartTime.Checked ? this.DtStartTime.Value.Month * 100 + this.DtStartTime.Value.Day : 0)
+                    + "&OutTime=" + (this.DtOutTime.Checked ? this.DtOutTime.Value.ToInt64() : 0L);
+                API.PostResult result = API.API.Post("Card", "SaveCard", strData);
                 if (result.IsOK)
                 {
                     // Setting DialogResult closes the modal dialog; on failure it stays open for
@@ -85,7 +90,7 @@ namespace MyHouse.WebAPITool
                 }
                 else
                 {
-                    MyHouse.API.API.ErrorJson(result);
+                    API.API.ErrorJson(result);
                 }
             }
         }
@@ -105,14 +110,14 @@ namespace MyHouse.WebAPITool
             // fails.
             this.selectId = id;
             string strData = "api=GetCard&id=" + id;
-            MyHouse.API.PostResult result = MyHouse.API.API.Post("Card", "GetCard", strData);
+            API.PostResult result = API.API.Post("Card", "GetCard", strData);
             if (result.IsOK)
             {
-                System.Data.DataTable list = result.List;
+                DataTable list = result.List;
                 // With no row, the fields keep their defaults.
                 if (list.Rows.Count > 0)
                 {
-                    System.Data.DataRow row = list.Rows[0];
+                    DataRow row = list.Rows[0];
                     this.txtBankName.Text = row["BankName"].ToString();
                     this.TxtCardNum.Text = row["CardNum"].ToString();
                     this.TxtBillDate.Text = row["BillDate"].ToString();
@@ -121,25 +126,25 @@ namespace MyHouse.WebAPITool
                     this.TxtRePayDate.Text = row["RePayDate"].ToString();
                     this.TxtDes.Text = row["Des"].ToString();
                     this.ChkEnabled.Checked = row["Enabled"].ToBool();
-                    long num = row["OutTime"].ToInt64();
-                    this.DtOutTime.Checked = num > 0L;
-                    this.DtOutTime.Value = ryCommon.VarExtension.ToDateTime(num);
-                    int num2 = row["StartTime"].ToInt();
-                    this.DtStartTime.Checked = num2 > 0;
-                    if (num2 > 0)
+                    long outTime = row["OutTime"].ToInt64();
+                    this.DtOutTime.Checked = outTime > 0L;
+                    this.DtOutTime.Value = outTime.ToDateTime();
+                    int startTime = row["StartTime"].ToInt();
+                    this.DtStartTime.Checked = startTime > 0;
+                    if (startTime > 0)
                     {
                         // Reverses the save encoding: 315 gives day 15 and month 3.
-                        int num3 = num2 % 100;
-                        int num4 = (num2 - num3) / 100;
+                        int day = startTime % 100;
+                        int month = (startTime - day) / 100;
                         // A fixed leap year lets 229 (29 February) build a valid date; the year is
                         // never stored.
-                        this.DtStartTime.Value = new System.DateTime(2000, num4, num3);
+                        this.DtStartTime.Value = new DateTime(2000, month, day);
                     }
                 }
             }
             else
             {
-                MyHouse.API.API.ErrorJson(result);
+                API.API.ErrorJson(result);
             }
         }
 
