@@ -16,7 +16,7 @@ namespace MyHouse.WebAPITool
             InitializeComponent();
             OlvBankName.AspectGetter = x => ((CardInfo)x).BankName;
             OlvCardNum.AspectGetter = x => ((CardInfo)x).CardNum;
-            OlvBillDate.AspectGetter = x => "每月" + (((CardInfo)x).BillDate) + "日";
+            OlvBillDate.AspectGetter = x => "每月" + ((CardInfo)x).BillDate + "日";
             OlvRePayDate.AspectGetter = x =>
             {
                 CardInfo c = (CardInfo)x;
@@ -24,18 +24,14 @@ namespace MyHouse.WebAPITool
                 // the bill date.
                 if (c.RePayDateMode == 0)
                 {
-                    return "每月" + (c.RePayDate) + "日";
+                    return "每月" + c.RePayDate + "日";
                 }
                 else
                 {
                     return "账单日后第" + c.RePayDate + "天";
                 }
             };
-            OlvOutTime.AspectGetter = x =>
-            {
-                var v = ((CardInfo)x).OutTime;
-                return v;
-            };
+            OlvOutTime.AspectGetter = x => ((CardInfo)x).OutTime;
             OlvOutTime.AspectToStringConverter = (row, x) =>
             {
                 long v = (long)x;
@@ -80,11 +76,7 @@ namespace MyHouse.WebAPITool
                 }
             };
             OlvDes.AspectGetter = x => ((CardInfo)x).Des;
-            OlvFreeYear.AspectGetter = x =>
-            {
-                CardInfo c = (CardInfo)x;
-                return c.FreeYearDate;
-            };
+            OlvFreeYear.AspectGetter = x => ((CardInfo)x).FreeYearDate;
             OlvFreeYear.AspectToStringConverter = (row, x) =>
             {
                 CardInfo c = (CardInfo)row;
@@ -125,12 +117,11 @@ namespace MyHouse.WebAPITool
                     }
                 }
             };
-            LvCards.FormatRow += LvCbResult_FormatRow;
-            LvCards.FormatCell += LvCbResult_FormatCell;
+            LvCards.FormatRow += LvCards_FormatRow;
+            LvCards.FormatCell += LvCards_FormatCell;
         }
-        void LvCbResult_FormatCell(object sender, FormatCellEventArgs e)
+        void LvCards_FormatCell(object sender, FormatCellEventArgs e)
         {
-            CardInfo m = (CardInfo)e.Model;
             if (e.ColumnIndex == OlvDes.Index)
             {
                 e.SubItem.ForeColor = System.Drawing.Color.Gray;
@@ -149,7 +140,7 @@ namespace MyHouse.WebAPITool
                 }
             }
         }
-        void LvCbResult_FormatRow(object sender, FormatRowEventArgs e)
+        void LvCards_FormatRow(object sender, FormatRowEventArgs e)
         {
             CardInfo m = (CardInfo)e.Model;
             if (!m.Enabled)
