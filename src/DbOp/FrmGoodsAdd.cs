@@ -59,10 +59,10 @@ namespace MyHouse.DbOp
         public void GetByAdd()
         {
             //获得选取位置内容
-            API.PostResult ret2 = API.API.Post("Goods", "GetLocation", "id=" + LocationId.ToString());
-            if (ret2.IsOK)
+            API.PostResult ret = API.API.Post("Goods", "GetLocation", "id=" + LocationId.ToString());
+            if (ret.IsOK)
             {
-                DataTable dt = ret2.List;
+                DataTable dt = ret.List;
                 if (dt.Rows.Count > 0)
                 {
                     DataRow dr = dt.Rows[0];
@@ -109,13 +109,13 @@ namespace MyHouse.DbOp
 
                     this.CbbUnit.Text = dr["Unit"].ToString();
                     this.TxtDes.Text = dr["Des"].ToString();
-                    this.NumCleanInterval.Value = (decimal)dr["CleanInterval"].ToInt();
-                    this.NumChargingInterval.Value = (decimal)dr["ChargingInterval"].ToInt();
+                    this.NumCleanInterval.Value = dr["CleanInterval"].ToInt();
+                    this.NumChargingInterval.Value = dr["ChargingInterval"].ToInt();
 
 
-                    long in_time = dr["OutTime"].ToInt64();
+                    long outTime = dr["OutTime"].ToInt64();
                     // 0 is the stored value for no expiry date, so the picker is left unchecked.
-                    if(in_time==0)
+                    if(outTime==0)
                     {
                         this.DtOutTime.Checked = false;
                     }
@@ -125,7 +125,7 @@ namespace MyHouse.DbOp
                         // OutTime is saved as midnight of the day after the chosen date, so one
                         // day is taken off here to show the date the user picked. A date D is
                         // stored as D+1 and shown again as D.
-                        this.DtOutTime.Value = in_time.ToDateTime().AddDays(-1);
+                        this.DtOutTime.Value = outTime.ToDateTime().AddDays(-1);
                     }
 
                     if (isAdd == 0)
@@ -234,17 +234,17 @@ namespace MyHouse.DbOp
             qSql.AddField("iCount", this.NumCount.Value);
 
             qSql.AddField("Unit", this.CbbUnit.Text);
-            qSql.AddField("LocationId", ((string)DtLocation.selectId).ToInt());
+            qSql.AddField("LocationId", DtLocation.selectId.ToInt());
             qSql.AddField("Des", this.TxtDes.Text);
             qSql.AddField("img", last_img);
             qSql.AddField("img2", ""); //多图片使用
             // 0 means no expiry date. Otherwise the stored value is the start of the next day, so
             // the whole chosen day still counts as before expiry.
-            qSql.AddField("OutTime", this.DtOutTime.Checked?this.DtOutTime.Value.Date.AddDays(1).ToInt64(): (long)0);
+            qSql.AddField("OutTime", this.DtOutTime.Checked?this.DtOutTime.Value.Date.AddDays(1).ToInt64(): 0L);
 
             qSql.AddField("EditTime", DateTime.Now.ToInt64());
             //物品id层级关系
-            qSql.AddField("idPath", Obvitec_Db.GetLocationIdPath(((string)DtLocation.selectId).ToInt()));
+            qSql.AddField("idPath", Obvitec_Db.GetLocationIdPath(DtLocation.selectId.ToInt()));
             qSql.AddField("TipOn",this.ChkTipOn.Checked?1:0);
             qSql.AddField("TipCount", this.NumTipCount.Value);
 
@@ -256,7 +256,7 @@ namespace MyHouse.DbOp
             if (isAdd == 0)
             {                
                 // Only edits send an id; new records leave it out.
-                qSql.AddField("id", ((string)selectId).ToInt());
+                qSql.AddField("id", selectId.ToInt());
             }
 
             //上传文件
