@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using ryCommon;
 
 namespace MyHouse.DbOp
@@ -27,17 +26,17 @@ namespace MyHouse.DbOp
                 return;
             }
 
-            var tims = dateTimePickerEX1.Value.ToInt64();
-            var post = $"api=SetTime&id={OpId.ToString()}";
+            var time = dateTimePickerEX1.Value.ToInt64();
+            var post = $"api=SetTime&id={OpId}";
             // Index order follows the designer items: 0 is cleaning and 1 is charging. Any other
             // index posts only the id.
             if (CbbMode.SelectedIndex == 0)
             {
-                post += $"&CleanTime={tims.ToString()}";
+                post += $"&CleanTime={time}";
             }
             else if (CbbMode.SelectedIndex == 1)
             {
-                post += $"&ChargingTime={tims.ToString()}";
+                post += $"&ChargingTime={time}";
             }
 
             var result = API.API.Post("Goods", "SetTime", post);
