@@ -9,7 +9,7 @@ using Xunit;
 
 namespace MyHouse.Tests
 {
-    /// <summary>The bank card jobs, through FrmCardsView and FrmCardAdd against the stand-in API server.</summary>
+    /// <summary>What the bank card window does, through FrmCardsView and FrmCardAdd against the stand-in API server.</summary>
     public class CardsViewTests
     {
         readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace MyHouse.Tests
 {
-    /// <summary>The goods jobs, through FrmGoodsAdd as the start opens it, against the stand-in servers.</summary>
+    /// <summary>What the goods dialog does, through FrmGoodsAdd as the start opens it, against the stand-in servers.</summary>
     public class GoodsAddTests
     {
         static FrmGoodsAdd Add(int locationId)
